@@ -55,7 +55,6 @@ namespace X_Araber
         {
 
             int idx = P_History._itemIndex + ink;
-            P_History._itemIndex = P_History._itemIndex <= 0 ? 0 : P_History._itemIndex - 1;
             // At either end of the timeline the index and the shown entry stay as they are.
             if (idx >= 0 & idx < App._zeitLinie.Count)
             {

@@ -56,5 +56,34 @@ namespace X_Araber.Tests
             Assert.DoesNotContain("alert:", second);
             Assert.Contains("label: Welcome", second);
         }
+
+        [Fact]
+        public void Timeline_ShowsAnEntryAndMovesByButtonsAndSwipes()
+        {
+            // The list page: [1] menu, [2] the first entry; an entry: [2] previous, [3] next, [4] picture.
+            string[] screens = Run("tap 1", "tap 3", "tap 3", "tap 3", "swipe -60", "swipe 20", "swipe 60", "tap 2");
+            Assert.Contains("[2] row: 570 | Year of the Elephant", screens[1]);
+            Assert.Contains("[8] row: 1952 | Revolution of July", screens[1]);
+            Assert.Contains("label: 622\n  label: Hijra\n  label: Muhammad and his companions", screens[2]);
+            Assert.Contains("[4] image: medina.png", screens[2]);
+            Assert.Contains("alert: :-): Swipe left or right", screens[3]);
+            Assert.Contains("label: 661\n", screens[3]);
+            Assert.DoesNotContain("alert:", screens[4]);
+            Assert.Contains("label: 762\n", screens[4]);
+            Assert.Contains("label: 929\n", screens[5]);
+            Assert.Contains("label: 929\n", screens[6]);
+            Assert.Contains("label: 762\n", screens[7]);
+            Assert.Contains("label: 661\n", screens[8]);
+        }
+
+        [Fact]
+        public void Timeline_StaysAtEitherEndWithoutLosingItsPlace()
+        {
+            string[] screens = Run("tap 1", "tap 8", "tap 3", "tap 2", "tap 1", "tap 2", "tap 2", "tap 3");
+            Assert.Contains("label: 1952\n", screens[3]);
+            Assert.Contains("label: 1258\n", screens[4]);
+            Assert.Contains("label: 570\n", screens[7]);
+            Assert.Contains("label: 622\n", screens[8]);
+        }
     }
 }

@@ -85,5 +85,21 @@ namespace X_Araber.Tests
             Assert.Contains("label: 570\n", screens[7]);
             Assert.Contains("label: 622\n", screens[8]);
         }
+
+        [Fact]
+        public void Information_ShowsATopicAndMovesWithinTheList()
+        {
+            // [1] previous, [2] next, [3] menu, then the topics.
+            string[] screens = Run("tap 2", "tap 7", "tap 2", "tap 1", "tap 3", "tap 4", "tap 1", "tap 2");
+            Assert.Contains("== Topics\n  [4] row: Islam\n  [5] row: Christianity\n  [6] row: The Quran\n  [7] row: The pilgrimage", screens[1]);
+            Assert.Contains("label: The pilgrimage\n  label: The Hajj to Mecca", screens[2]);
+            Assert.Contains("image: hadsch.png", screens[2]);
+            Assert.Contains("label: The pilgrimage\n", screens[3]);
+            Assert.Contains("label: The Quran\n", screens[4]);
+            Assert.Contains("[4] row: Islam", screens[5]);
+            Assert.Contains("label: Islam\n", screens[6]);
+            Assert.Contains("label: Islam\n", screens[7]);
+            Assert.Contains("label: Christianity\n", screens[8]);
+        }
     }
 }

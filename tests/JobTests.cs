@@ -101,5 +101,21 @@ namespace X_Araber.Tests
             Assert.Contains("label: Islam\n", screens[7]);
             Assert.Contains("label: Christianity\n", screens[8]);
         }
+
+        [Fact]
+        public void Picture_OpensFromAnEntryOrAResultAndZoomsWithinTheScreen()
+        {
+            string[] screens = Run("tap 1", "tap 2", "tap 4", "pinch 0.5", "pinch 2", "swipe 500", "swipe -1000", "back", "back",
+                                   "tap 3", "type hijra", "tap 2", "back");
+            Assert.Contains("== P_VewPicture\n  image: mekka.png\n", screens[3]);
+            Assert.Contains("image: mekka.png\n", screens[4]);
+            Assert.Contains("image: mekka.png (scale 2, moved -180,-320)", screens[5]);
+            Assert.Contains("image: mekka.png (scale 2, moved 0,-320)", screens[6]);
+            Assert.Contains("image: mekka.png (scale 2, moved -360,-320)", screens[7]);
+            Assert.DoesNotContain("P_VewPicture", screens[8]);
+            Assert.Contains("label: 570\n", screens[8]);
+            Assert.Contains("== P_VewPicture\n  image: medina.png\n", screens[12]);
+            Assert.Contains("entry: hijra", screens[13]);
+        }
     }
 }

@@ -39,6 +39,7 @@ namespace X_Araber
                 Btn_settings.Text = MyResources.settings;
                 Btn_zeitLinie.Text = MyResources.timeLine;
                 Btn_info.Text = MyResources.religion;
+                Btn_search.Text = MyResources.filterButton;
             }
         }
 

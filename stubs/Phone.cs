@@ -137,6 +137,8 @@ namespace Phone
 
             taps.Clear();
             gestures.Clear();
+            entry = null;
+            picker = null;
             foreach (Page page in shown)
             {
                 Console.WriteLine("== " + (page.Title ?? page.GetType().Name) + (page.FlowDirection == FlowDirection.RightToLeft ? " (right to left)" : ""));

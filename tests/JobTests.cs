@@ -117,5 +117,54 @@ namespace X_Araber.Tests
             Assert.Contains("== P_VewPicture\n  image: medina.png\n", screens[12]);
             Assert.Contains("entry: hijra", screens[13]);
         }
+
+        [Fact]
+        public void Search_FiltersByTextDateOrHintAndKeepsTheTerm()
+        {
+            string[] screens = Run("tap 3", "type HIJRA", "type cordoba", "type ٦٢٢", "type 1258", "type nowhere", "type ", "type 929", "back", "tap 3");
+            Assert.Contains("label: 570 (aligned Center)", screens[1]);
+            Assert.Contains("label: 1952 (aligned Center)", screens[1]);
+            Assert.Contains("label: 622 (aligned Center)", screens[2]);
+            Assert.DoesNotContain("label: 570 (aligned Center)", screens[2]);
+            Assert.Contains("in Córdoba", screens[3]);
+            Assert.Contains("label: 622 (aligned Center)", screens[4]);
+            Assert.Contains("label: 1258 (aligned Center)", screens[5]);
+            Assert.DoesNotContain("row", screens[6]);
+            Assert.Contains("label: 570 (aligned Center)", screens[7]);
+            Assert.Contains("label: 1952 (aligned Center)", screens[7]);
+            Assert.Contains("entry: 929\n", screens[10]);
+            Assert.Contains("label: 929 (aligned Center)", screens[10]);
+            Assert.DoesNotContain("label: 570 (aligned Center)", screens[10]);
+        }
+
+        [Fact]
+        public void About_OpensThePlatformsAddress()
+        {
+            string[] screens = Run("tap 4", "tap 1");
+            Assert.Contains("tabs: 1 About (shown), 2 Settings", screens[1]);
+            Assert.Contains("label: X_Araber tells the history", screens[1]);
+            Assert.Contains("[1] image: torleTix.png", screens[1]);
+            Assert.Contains("open: https://www.app-platform.example/", screens[2]);
+        }
+
+        [Fact]
+        public void Language_SwitchesTextsDirectionAndDataAndIsKept()
+        {
+            string[] screens = Run("tap 5", "pick 1", "tap 1", "back", "tap 3", "type قرطبة");
+            Assert.Contains("tabs: 1 About, 2 Settings (shown)", screens[1]);
+            Assert.Contains("2 English (picked)", screens[1]);
+            Assert.Contains("== تاريخ العرب (right to left)\n  [1] toolbar: الخط الزمني\n  [2] toolbar: الدين\n  [3] toolbar: بحث", screens[2]);
+            Assert.Contains("label: أهلاً وسهلاً", screens[2]);
+            Assert.Contains("row: 622 | الهجرة", screens[3]);
+            Assert.Contains("label: البحث بالنص أو التاريخ أو الملاحظة (aligned End)\n  entry:  (aligned End)", screens[5]);
+            Assert.Contains("label: 929 (aligned Center)", screens[6]);
+            Assert.DoesNotContain("label: 570 (aligned Center)", screens[6]);
+
+            screens = Run("tap 5", "pick 2", "tap 2");
+            Assert.Contains("== تاريخ العرب (right to left)", screens[0]);
+            Assert.Contains("1 اللغة العربية (picked)", screens[1]);
+            Assert.Contains("== Arab History\n  [1] toolbar: Timeline\n  [2] toolbar: Religion\n  [3] toolbar: Search", screens[2]);
+            Assert.Contains("row: Islam", screens[3]);
+        }
     }
 }

@@ -29,9 +29,9 @@ namespace X_Araber
 
         private void Entry_filter_TextChanged(object sender, TextChangedEventArgs e)
         {
-            // Search digits are converted with GetArabicNummbers and lowercased so typed digits
-            // can match the stored text.
-            _suchText = XMethoden.GetArabicNummbers(entry_filter.Text).ToLower();
+            // Search digits are converted with GetArabicNummbers, diacritics removed and the term
+            // lowercased, so it can match the entry fields treated the same way below.
+            _suchText = XMethoden.RemoveDiacritics(XMethoden.GetArabicNummbers(entry_filter.Text)).ToLower();
             if (string.IsNullOrEmpty(_suchText)) LV_Inhalt.ItemsSource = App._zeitLinie;
             else
             {

@@ -121,7 +121,7 @@ namespace X_Araber.Tests
         [Fact]
         public void Search_FiltersByTextDateOrHintAndKeepsTheTerm()
         {
-            string[] screens = Run("tap 3", "type HIJRA", "type cordoba", "type ٦٢٢", "type 1258", "type nowhere", "type ", "type 929", "back", "tap 3");
+            string[] screens = Run("tap 3", "type HIJRA", "type cordoba", "type ٦٢٢", "type 1258", "type nowhere", "type ", "type 929", "back", "tap 3", "type córdoba");
             Assert.Contains("label: 570 (aligned Center)", screens[1]);
             Assert.Contains("label: 1952 (aligned Center)", screens[1]);
             Assert.Contains("label: 622 (aligned Center)", screens[2]);
@@ -135,6 +135,7 @@ namespace X_Araber.Tests
             Assert.Contains("entry: 929\n", screens[10]);
             Assert.Contains("label: 929 (aligned Center)", screens[10]);
             Assert.DoesNotContain("label: 570 (aligned Center)", screens[10]);
+            Assert.Contains("in Córdoba", screens[11]);
         }
 
         [Fact]

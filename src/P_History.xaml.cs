@@ -34,7 +34,7 @@ namespace X_Araber
             if (!(e.SelectedItem is Info item))
                 return;
 
-            var page = (Page)Activator.CreateInstance(typeof(P_HistoryDetail));
+            var page = new P_HistoryDetail();
             page.Title = item.hinweis;
             page.BindingContext = item;
 

@@ -30,7 +30,7 @@ namespace X_Araber
             if (!(e.SelectedItem is Info item))
                 return;
 
-            var page = (Page)Activator.CreateInstance(typeof(P_InformationDetail));
+            var page = new P_InformationDetail();
             page.Title = item.hinweis;
             page.BindingContext = item;
 

@@ -24,8 +24,7 @@ namespace X_Araber
             }
 
             // A resource value such as "RightToLeft" flips the whole page.
-            FlowDirection = (MyResources.flowDirection.Contains("ToLeft")) ==
-                true ? FlowDirection.RightToLeft : FlowDirection.LeftToRight;
+            FlowDirection = MyResources.flowDirection.Contains("ToLeft") ? FlowDirection.RightToLeft : FlowDirection.LeftToRight;
 
             // XAML sets these texts only at construction, so after a reset they are reloaded in
             // the new culture.
@@ -62,9 +61,7 @@ namespace X_Araber
         {
             // Expects a ToolbarItem sender whose ClassId holds an integer, which selects the About
             // content.
-            int arg = Convert.ToInt32((sender as ToolbarItem).ClassId);
-            Page newPage = new P_About(arg);
-            await Navigation.PushAsync(newPage);
+            await Navigation.PushAsync(new P_About(Convert.ToInt32((sender as ToolbarItem).ClassId)));
         }
     }
 }

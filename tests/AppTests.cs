@@ -8,9 +8,9 @@ using Xunit;
 namespace X_Araber.Tests
 {
     /// <summary>
-    /// Each job as the README starts it: the stand-in phone with commands on its standard input.
+    /// The app as the README starts it: the stand-in phone with commands on its standard input.
     /// </summary>
-    public class JobTests : IDisposable
+    public class AppTests : IDisposable
     {
         readonly string properties = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
 
